@@ -166,10 +166,11 @@ public static class Player
     {
         var kitchen = Make("FFactoryKitchenScene").AddComponent<FFactoryKitchenScene>();
         var stove = Make("stove").With<BoxCollider>().AddComponent<StoveCollide>();
-        stove.chicken = Make("CHICKEN", active: false).With<SpriteRenderer>().With<Animator>(false).With<BoxCollider>(false);
-        stove.beef = Make("SCENE-CHICKEN", active: false).With<SpriteRenderer>().With<Animator>(false).With<BoxCollider>(false);
-        stove.mutton = Make("MUT", active: false).With<SpriteRenderer>().With<Animator>(false).With<BoxCollider>(false);
-        stove.Fish = Make("FISH-SCENE", active: false).With<SpriteRenderer>().With<Animator>(false).With<BoxCollider>(false);
+        Func<string, GameObject> meat = name => Make(name, active: false).With<SpriteRenderer>().With<Animator>(false).With<BoxCollider>(false);
+        stove.chicken = meat("CHICKEN");
+        stove.beef = meat("SCENE-CHICKEN");
+        stove.mutton = meat("MUT");
+        stove.Fish = meat("FISH-SCENE");
         Make("paan").With<BoxCollider>().With<Animator>();
         Make("bottle-cap").With<Animator>(false).Wire<tk2dButton>(kitchen.oilbottle, false);
         Make("open-bottle").With<SpriteRenderer>().With<BoxCollider>(false).With<Animator>(false);
