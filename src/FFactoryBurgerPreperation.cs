@@ -615,11 +615,11 @@ public class FFactoryBurgerPreperation : MonoBehaviour
             drinksarr[1].gameObject.SetActive(false);
             drinksarr[2].gameObject.SetActive(false);
             drinksarr[i].gameObject.SetActive(true);
-            i++;
+            i = (i + 1) % 3;
         }
         else
         {
-            // After the third drink the index restarts at 0, and this tap changes nothing on
+            // An index past the three drinks restarts at 0, and this tap changes nothing on
             // screen.
             i = 0;
         }

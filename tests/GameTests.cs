@@ -239,8 +239,8 @@ public class GameTests
         Assert.True(Any("junkfood").activeSelf);
         Assert.True(Shown("btn (1)"));
 
-        // The fourth tap only restarts the cycle.
-        foreach (var drink in new[] { 0, 1, 2, 2, 0 })
+        // The fourth tap cycles back to the first drink.
+        foreach (var drink in new[] { 0, 1, 2, 0, 1 })
         {
             Player.Click("button1");
             Assert.Equal(new[] { drink }, Enumerable.Range(0, 3).Where(i => Any("drinksarr[" + i + "]").activeSelf));
