@@ -67,22 +67,22 @@ public class StoveCollide : MonoBehaviour {
 
         if(Other.gameObject.transform.name == "CHICKEN")
         {
-            StartCoroutine(chick());
+            StartCoroutine(frychicken());
         }
 
         if (Other.gameObject.transform.name == "SCENE-CHICKEN")
         {
-            StartCoroutine(chick1());
+            StartCoroutine(frybeef());
         }
 
         if (Other.gameObject.transform.name == "MUT")
         {
-            StartCoroutine(chick2());
+            StartCoroutine(frymutton());
         }
 
         if (Other.gameObject.transform.name == "FISH-SCENE")
         {
-            StartCoroutine(chick3());
+            StartCoroutine(fryfish());
         }
     }
 
@@ -150,7 +150,7 @@ public class StoveCollide : MonoBehaviour {
     /// CHICKEN case. It swaps the item sprite for the patty, starts smoke and turns off the item's
     /// collider so it cannot fire again. It also re-enables the switch for the second press.
     /// </summary>
-    IEnumerator chick()
+    IEnumerator frychicken()
     {
         yield return null;
 
@@ -165,7 +165,7 @@ public class StoveCollide : MonoBehaviour {
         GameObject.Find("SWITCH").GetComponent<tk2dButton>().enabled = true;
     }
 
-    IEnumerator chick1()
+    IEnumerator frybeef()
     {
         yield return null;
 
@@ -183,7 +183,7 @@ public class StoveCollide : MonoBehaviour {
     /// <summary>
     /// MUT and FISH-SCENE follow the same pattern with the "mutton-petty" sprite.
     /// </summary>
-    IEnumerator chick2()
+    IEnumerator frymutton()
     {
         yield return null;
 
@@ -198,7 +198,7 @@ public class StoveCollide : MonoBehaviour {
         GameObject.Find("SWITCH").GetComponent<tk2dButton>().enabled = true;
     }
 
-    IEnumerator chick3()
+    IEnumerator fryfish()
     {
         yield return null;
 
